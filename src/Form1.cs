@@ -35,6 +35,14 @@ namespace MSPepSearchGUI
         {
             InitializeComponent();
         }
+
+        private void DisposeComponents()
+        {
+            if (components != null)
+            {
+                components.Dispose();
+            }
+        }
          
         /// <summary>
         /// In file mode, only the first selected name (FileName) is checked against the list. All
@@ -728,6 +736,27 @@ namespace MSPepSearchGUI
                 progressBar.Value = 0;
                 progressBar.Update();
             }
+        }
+
+        /// <summary>
+        /// Starts the search program on CurrFile. The form's window handle follows the arguments,
+        /// which end in " /PWND ". Called on the UI thread by button_Run_Click and off it by
+        /// myProcess_Exited, so the UI is only updated through the InvokeRequired helpers.
+        /// </summary>
+        private void RunMsPepSearch(string arguments)
+        {
+            ResetProgressBar();
+            SetProgressLabelText("Searching '" + Path.GetFileName(CurrFile) + "' (" + (INPFiles_index + 1) + " of " + INPFiles_capacity + ")");
+
+            hWnd = this.Handle;
+            myProcess = new Process();
+            myProcess.StartInfo.FileName = Path.Combine(workingDir, "MSPepSearch.exe");
+            myProcess.StartInfo.Arguments = arguments + hWnd.ToString();
+            myProcess.StartInfo.UseShellExecute = false;
+            myProcess.StartInfo.RedirectStandardInput = true;
+            myProcess.EnableRaisingEvents = true;
+            myProcess.Exited += new EventHandler(myProcess_Exited);
+            myProcess.Start();
         }
 
         /// <summary>

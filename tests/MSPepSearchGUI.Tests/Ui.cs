@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MSPepSearchGUI.Tests
+{
+    /// <summary>
+    /// Starts the program through Program.Main on its own UI thread and drives Form1 and its
+    /// dialogs as a user does. Under Mono each dialog and message box is a Form in
+    /// Application.OpenForms.
+    /// </summary>
+    public class Ui : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        public readonly Form1 Form;
+        public readonly string Dir;
+        readonly Thread thread;
+
+        /// <summary>Starts the program with dir (a new folder when null) as working directory.</summary>
+        public Ui(string dir = null)
+        {
+            Dir = dir ?? NewDir();
+            Directory.SetCurrentDirectory(Dir);
+            MethodInfo main = typeof(Form1).Assembly.GetType("MSPepSearchGUI.Program").GetMethod("Main", Any);
+            thread = new Thread(() => main.Invoke(null, null));
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            Form = (Form1)WaitFor(() => Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f.IsHandleCreated));
+            On(() => { });
+        }
+
+        public static string NewDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "mspepsearch-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        public static object WaitFor(Func<object> found, int seconds = 20)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(seconds); DateTime.Now < end; Thread.Sleep(50))
+            {
+                object result = found();
+                if (result != null && !false.Equals(result))
+                {
+                    return result;
+                }
+            }
+            throw new TimeoutException("timed out waiting");
+        }
+
+        /// <summary>Runs action on the UI thread and waits for it.</summary>
+        public T On<T>(Func<T> action)
+        {
+            return (T)Form.Invoke(action);
+        }
+
+        public void On(Action action)
+        {
+            Form.Invoke(action);
+        }
+
+        /// <summary>A private field of Form1, such as a control or a remembered folder.</summary>
+        public T Get<T>(string name)
+        {
+            return On(() => (T)typeof(Form1).GetField(name, Any).GetValue(Form));
+        }
+
+        /// <summary>Presses a button through its private click handler without waiting, since
+        /// it may open a dialog.</summary>
+        public void Click(string handler)
+        {
+            MethodInfo method = typeof(Form1).GetMethod(handler, Any);
+            Form.BeginInvoke(new Action(() => method.Invoke(Form, new object[] { Form, EventArgs.Empty })));
+        }
+
+        /// <summary>Waits until the UI thread has handled what was clicked so far.</summary>
+        public void Idle()
+        {
+            On(() => { });
+        }
+
+        /// <summary>The open dialog or message box whose type name contains kind.</summary>
+        public static Form Dialog(string kind)
+        {
+            return (Form)WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.Contains(kind) && f.Visible));
+        }
+
+        /// <summary>Answers the message box with the button named answer and returns its text.</summary>
+        public static string Answer(string answer)
+        {
+            Form box = Dialog("MessageBox");
+            string text = (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
+            box.Invoke(new Action(() => box.Controls.OfType<Button>().First(b => b.Text == answer).PerformClick()));
+            WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(box));
+            return text;
+        }
+
+        public void Dispose()
+        {
+            if (thread.IsAlive)
+            {
+                Form.BeginInvoke(new Action(() => Application.Exit()));
+            }
+            thread.Join(10000);
+        }
+    }
+}
