@@ -26,6 +26,8 @@ namespace MSPepSearchGUI.Tests
         public Ui(string dir = null)
         {
             Dir = dir ?? NewDir();
+            // the search program's stand-in sits in the working directory, as the README's start puts it
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "MSPepSearch.exe"), Path.Combine(Dir, "MSPepSearch.exe"), true);
             Directory.SetCurrentDirectory(Dir);
             MethodInfo main = typeof(Form1).Assembly.GetType("MSPepSearchGUI.Program").GetMethod("Main", Any);
             thread = new Thread(() => main.Invoke(null, null));
