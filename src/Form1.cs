@@ -625,6 +625,7 @@ namespace MSPepSearchGUI
                                     MessageBoxIcon.Question,
                                     MessageBoxDefaultButton.Button1))
             {
+                UpdateSettingsFile();
                 Application.Exit();
             }
         }
@@ -681,6 +682,7 @@ namespace MSPepSearchGUI
             MinInt_textBox.Text = "1";                  //min. peak intensity
             HITS_comboBox.SelectedIndex = 2;            //max. number of output hits
             ALL_comboBox.SelectedIndex = 1;             //show noHit spectra
+            ALL_checkBox.Checked = false;               //show spectra without matches
             Options_i_checkBox.Checked = true;          //ignore peaks around precursor
             Options_n_checkBox.Checked = false;         //use number of replicates
             Options_q_checkBox.Checked = false;         //Q-TOF

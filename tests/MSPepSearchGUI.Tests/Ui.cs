@@ -34,8 +34,9 @@ namespace MSPepSearchGUI.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            Form = (Form1)WaitFor(() => Application.OpenForms.OfType<Form1>().FirstOrDefault(f => f.IsHandleCreated));
-            On(() => { });
+            // Mono's Form raises Shown once Load has run
+            FieldInfo shown = typeof(Form).GetField("shown_raised", Any);
+            Form = (Form1)WaitFor(() => Application.OpenForms.OfType<Form1>().FirstOrDefault(f => (bool)shown.GetValue(f)));
         }
 
         public static string NewDir()
@@ -89,29 +90,45 @@ namespace MSPepSearchGUI.Tests
             On(() => { });
         }
 
-        /// <summary>The open dialog or message box whose type name contains kind.</summary>
-        public static Form Dialog(string kind)
+        /// <summary>The open dialog or message box.</summary>
+        public static Form Dialog()
         {
-            return (Form)WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().FullName.Contains(kind) && f.Visible));
+            return (Form)WaitFor(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is Form1) && f.Visible));
         }
 
-        /// <summary>Answers the message box with the button named answer and returns its text.</summary>
-        public static string Answer(string answer)
+        /// <summary>Answers the open message box or dialog with the button named answer, after
+        /// typing the file name when one is given, and returns the message's text.</summary>
+        public static string Answer(string answer, string typed = null)
         {
-            Form box = Dialog("MessageBox");
-            string text = (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
-            box.Invoke(new Action(() => box.Controls.OfType<Button>().First(b => b.Text == answer).PerformClick()));
+            Form box = Dialog();
+            FieldInfo message = box.GetType().GetField("msgbox_text", Any);
+            string text = message == null ? box.Text : (string)message.GetValue(box);
+            box.Invoke(new Action(() =>
+            {
+                if (typed != null)
+                {
+                    box.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = typed;
+                }
+                box.Controls.OfType<Button>().First(b => b.Text == answer).PerformClick();
+            }));
             WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(box));
             return text;
         }
 
+        /// <summary>True once the program's window has closed. Under Mono the UI thread's loop
+        /// may outlive a file dialog and Application.Exit, so the thread is not awaited.</summary>
+        public bool Exited()
+        {
+            return (bool)WaitFor(() => Form.IsDisposed);
+        }
+
         public void Dispose()
         {
-            if (thread.IsAlive)
+            if (!Form.IsDisposed)
             {
                 Form.BeginInvoke(new Action(() => Application.Exit()));
             }
-            thread.Join(10000);
+            thread.Join(5000);
         }
     }
 }
