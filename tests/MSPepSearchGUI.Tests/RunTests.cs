@@ -64,7 +64,6 @@ namespace MSPepSearchGUI.Tests
                 });
                 ui.Click("button_Run_Click");
                 Assert.Equal("Precursor ion uncertainty must be a decimal number", Ui.Answer("OK"));
-                ui.Idle();
                 Assert.Empty(Directory.GetFiles(output));
                 Assert.True(ui.On(() => ui.Get<Button>("button_Run").Enabled));
             }

@@ -21,6 +21,7 @@ namespace MSPepSearchGUI.Tests
         public readonly Form1 Form;
         public readonly string Dir;
         readonly Thread thread;
+        IAsyncResult clicked;
 
         /// <summary>Starts the program with dir (a new folder when null) as working directory.</summary>
         public Ui(string dir = null)
@@ -59,15 +60,26 @@ namespace MSPepSearchGUI.Tests
             throw new TimeoutException("timed out waiting");
         }
 
-        /// <summary>Runs action on the UI thread and waits for it.</summary>
+        /// <summary>Waits until the last click's handler has returned.</summary>
+        void Handled()
+        {
+            if (clicked != null)
+            {
+                WaitFor(() => clicked.IsCompleted);
+            }
+        }
+
+        /// <summary>Runs action on the UI thread once the last click's handler has returned,
+        /// and waits for it.</summary>
         public T On<T>(Func<T> action)
         {
+            Handled();
             return (T)Form.Invoke(action);
         }
 
         public void On(Action action)
         {
-            Form.Invoke(action);
+            On(() => { action(); return true; });
         }
 
         /// <summary>A private field of Form1, such as a control or a remembered folder.</summary>
@@ -76,18 +88,13 @@ namespace MSPepSearchGUI.Tests
             return On(() => (T)typeof(Form1).GetField(name, Any).GetValue(Form));
         }
 
-        /// <summary>Presses a button through its private click handler without waiting, since
-        /// it may open a dialog.</summary>
+        /// <summary>Presses a button through its private click handler, once the last one has
+        /// returned, without waiting, since it may open a dialog.</summary>
         public void Click(string handler)
         {
             MethodInfo method = typeof(Form1).GetMethod(handler, Any);
-            Form.BeginInvoke(new Action(() => method.Invoke(Form, new object[] { Form, EventArgs.Empty })));
-        }
-
-        /// <summary>Waits until the UI thread has handled what was clicked so far.</summary>
-        public void Idle()
-        {
-            On(() => { });
+            Handled();
+            clicked = Form.BeginInvoke(new Action(() => method.Invoke(Form, new object[] { Form, EventArgs.Empty })));
         }
 
         /// <summary>The open dialog or message box.</summary>
@@ -128,7 +135,7 @@ namespace MSPepSearchGUI.Tests
             {
                 Form.BeginInvoke(new Action(() => Application.Exit()));
             }
-            thread.Join(5000);
+            thread.Join(2000);
         }
     }
 }
