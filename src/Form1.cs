@@ -156,7 +156,10 @@ namespace MSPepSearchGUI
                                             MessageBoxIcon.Exclamation);
                             // Clears an output folder that was just filled in from the rejected
                             // folder.
-                            OUT_textBox.Text = null;
+                            if (OUT_textBox.Text == INP_browserDialog.SelectedPath)
+                            {
+                                OUT_textBox.Text = null;
+                            }
                         }
                         else
                         {
@@ -308,11 +311,11 @@ namespace MSPepSearchGUI
             progressBar.Update();
 
             // process input file(s)
-            pattern = "^[0-9]+\\.?[0-9]+$";
+            pattern = "^[0-9]+(\\.[0-9]+)?$";
             r = new Regex(pattern);
             match_Z = r.Match(Z_textBox.Text);                                          //precursor ion tolerance
 
-            pattern2 = "^[0-9]+\\.?[0-9]+$";
+            pattern2 = "^[0-9]+(\\.[0-9]+)?$";
             r2 = new Regex(pattern2);
             match_M = r2.Match(M_textBox.Text);                                         //fragment peak m/z tolerance
 
@@ -1016,6 +1019,16 @@ namespace MSPepSearchGUI
             // goes.
             for (int index = (INP_listBox1.SelectedItems.Count-1); index >= 0; index--)
             {
+                // A running batch keeps to the files still listed: its count and current index
+                // move down with each removed file at or before them.
+                if (INP_listBox1.SelectedIndices[index] < INPFiles_capacity)
+                {
+                    INPFiles_capacity -= 1;
+                }
+                if (INP_listBox1.SelectedIndices[index] <= INPFiles_index)
+                {
+                    INPFiles_index -= 1;
+                }
                 INP_listBox1.Items.Remove(INP_listBox1.SelectedItems[index].ToString());
             }
             INP_listBox1.ClearSelected();
