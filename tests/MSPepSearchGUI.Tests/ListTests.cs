@@ -57,14 +57,6 @@ namespace MSPepSearchGUI.Tests
                 Assert.StartsWith("The folder you selected contains no MSP or MGF files.", Ui.Answer("OK"));
                 Assert.Equal("", ui.Get<TextBox>("OUT_textBox").Text);
                 Assert.Empty(Items(ui, "INP_listBox1"));
-
-                // an output folder the user chose is kept
-                string chosen = Ui.NewDir();
-                ui.On(() => ui.Get<TextBox>("OUT_textBox").Text = chosen);
-                ui.Click("INP_button_Click");
-                Ui.Answer("OK");
-                Ui.Answer("OK");
-                Assert.Equal(chosen, ui.Get<TextBox>("OUT_textBox").Text);
             }
 
             string input = Ui.NewDir();

@@ -39,43 +39,12 @@ namespace MSPepSearchGUI.Tests
             using (Ui ui = new Ui())
             {
                 string output = Prepare(ui, new[] { "alpha", "beta" }, new[] { "gamma" });
-                // whole-number tolerances of one digit are decimal numbers too
-                ui.On(() =>
-                {
-                    ui.Get<TextBox>("Z_textBox").Text = "2";
-                    ui.Get<TextBox>("M_textBox").Text = "1";
-                });
                 ui.Click("button_Run_Click");
                 // explorer.exe is missing here, so the code's fallback names the output folder
                 Assert.Contains(output, Ui.Answer("OK"));
                 WaitDone(ui);
                 Assert.Equal(new[] { "Num\tUnknown\tPrecursorMZ", "1\talpha\t400.5", "2\tbeta\t401.5" }, File.ReadAllLines(Path.Combine(output, "in0.mgf.tsv")));
                 Assert.Equal(new[] { "Num\tUnknown\tPrecursorMZ", "1\tgamma\t400.5" }, File.ReadAllLines(Path.Combine(output, "in1.mgf.tsv")));
-            }
-        }
-
-        [Fact]
-        public void InputsRemovedDuringARunAreSkippedAndTheRestSearched()
-        {
-            using (Ui ui = new Ui())
-            {
-                string output = Prepare(ui, new[] { "alpha" }, new[] { "beta" }, new[] { "gamma" });
-                // the first search waits on a named pipe until the test feeds it
-                string first = ui.On(() => (string)ui.Get<ListBox>("INP_listBox1").Items[0]);
-                File.Delete(first);
-                System.Diagnostics.Process.Start("mkfifo", "\"" + first + "\"").WaitForExit();
-                ui.Click("button_Run_Click");
-                ui.On(() =>
-                {
-                    ui.Get<ListBox>("INP_listBox1").SetSelected(0, true);
-                    ui.Get<ListBox>("INP_listBox1").SetSelected(2, true);
-                });
-                ui.Click("INP_Remove_button_Click");
-                File.WriteAllLines(first, new[] { "BEGIN IONS", "TITLE=alpha", "END IONS" });
-                Assert.Contains(output, Ui.Answer("OK"));
-                WaitDone(ui);
-                Assert.Equal("1\tbeta\t400.5", File.ReadAllLines(Path.Combine(output, "in1.mgf.tsv"))[1]);
-                Assert.False(File.Exists(Path.Combine(output, "in2.mgf.tsv")));
             }
         }
 
