@@ -583,8 +583,9 @@ namespace MSPepSearchGUI
                     command_line = command_line + "/LibInMem" + "\n";
                 }
 
-                // The batch state is reset on every Run. INPFiles_capacity is fixed here, so files
-                // added to the list during a run are not picked up by myProcess_Exited.
+                // The batch state is reset on every Run. INPFiles_capacity is set here and only
+                // Remove lowers it, so files added to the list during a run are not picked up by
+                // myProcess_Exited.
                 INPFiles_capacity = INP_listBox1.Items.Count;
                 INPFiles_index = 0;
                 OutputFileExists();
