@@ -69,7 +69,6 @@ namespace MSPepSearchGUI
                 {
                     try
                     {
-                        int test = INP_listBox1.Items.IndexOf(INP_openFileDialog.FileName);
                         if (INP_listBox1.Items.IndexOf(INP_openFileDialog.FileName) < 0)
                         {
                             // Both remembered folders are taken from the first selected file's
@@ -651,8 +650,6 @@ namespace MSPepSearchGUI
             if (_string.IndexOf(delimeter) >= 0)    // delimeter detected
             {
                 index = _string.IndexOf(delimeter);
-                int length =_string.Length;
-                int split = _string.Length - index - delimeter.Length;
                 left = _string.Substring(0, index);
                 right = _string.Substring(index + delimeter.Length);
 
@@ -1011,10 +1008,6 @@ namespace MSPepSearchGUI
 
         private void INP_Remove_button_Click(object sender, EventArgs e)
         {
-            int num_selected;
-            string selected;
-            selected = "";
-            num_selected = INP_listBox1.SelectedItems.Count;
             // Walks the selection from the end, because removing an item changes SelectedItems.
             // Items are removed by their text, so with duplicate entries the first equal item
             // goes.
