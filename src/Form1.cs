@@ -214,8 +214,7 @@ namespace MSPepSearchGUI
 
         private void OUT_button_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog OUT_browserDialog = null;
-            OUT_browserDialog = new FolderBrowserDialog();
+            FolderBrowserDialog OUT_browserDialog = new FolderBrowserDialog();
 
             OUT_browserDialog.ShowNewFolderButton = true;
 
@@ -233,8 +232,7 @@ namespace MSPepSearchGUI
 
         private void LIB_button_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog LIB_browserDialog = null;
-            LIB_browserDialog = new FolderBrowserDialog();
+            FolderBrowserDialog LIB_browserDialog = new FolderBrowserDialog();
 
             LIB_browserDialog.ShowNewFolderButton = false;
 
@@ -597,9 +595,7 @@ namespace MSPepSearchGUI
                     arguments = arguments + "/OUTTAB \"" + OUT_textBox.Text + "\\" + Path.GetFileName(CurrFile) + ".tsv\"\n";
                     arguments = arguments + command_line;
 
-                    string arguments2 = null;
-
-                    arguments2 = MyJoin(arguments.Split('\n'), " ");
+                    string arguments2 = MyJoin(arguments.Split('\n'), " ");
                     // Each line of arguments becomes a token followed by a space. For example,
                     // "/INP \"x\"\n/Z 1.6\n" turns into "/INP \"x\" /Z 1.6  " and then has " /PWND
                     // " appended.
@@ -701,8 +697,7 @@ namespace MSPepSearchGUI
         /// </summary>
         private string MyJoin(string[] MyArray, string JoinChar)
         {
-            string MyResult = null;
-            MyResult = "";
+            string MyResult = "";
             for (int length = 0; length < MyArray.Length; length++)
             {
                 MyResult = MyResult + MyArray[length] + JoinChar;
@@ -801,8 +796,6 @@ namespace MSPepSearchGUI
                         arguments = arguments + "/OUTTAB \"" + OUT_textBox.Text + "\\" + Path.GetFileName(CurrFile) + ".tsv\"\n";
 
                         arguments = arguments + command_line;
-
-                        curr_arguments = null;
 
                         curr_arguments = MyJoin(arguments.Split('\n'), " ");
                         curr_arguments = curr_arguments + " /PWND ";
@@ -959,8 +952,6 @@ namespace MSPepSearchGUI
             string line;
             StreamReader SettingsStreamReader = null;
             string previous_line = null;
-            previous_line = null;
-            line = null;
 
             try
             {
@@ -1048,7 +1039,6 @@ namespace MSPepSearchGUI
         private void OutputFileExists()
         {
             string arguments = null;
-            arguments = null;
             do
             {
                 // Reads the list by index, so INPFiles_index must be below the list count on
