@@ -54,8 +54,7 @@ namespace MSPepSearchGUI
             OpenFileDialog INP_openFileDialog = null;
             FolderBrowserDialog INP_browserDialog;
             string[] files;
-            string[] files2;
-            string curr_file, ext;
+            string ext;
 
             if (INP_file_radioButton.Checked == true)
             {
@@ -81,11 +80,9 @@ namespace MSPepSearchGUI
                                 OUT_textBox.Text = Path.GetDirectoryName(INP_openFileDialog.FileName);
                             }
                             currOutDir = Path.GetDirectoryName(INP_openFileDialog.FileName);
-                            files = INP_openFileDialog.FileNames;
-                            foreach (string aFile in files)
+                            foreach (string aFile in INP_openFileDialog.FileNames)
                             {
-                                curr_file = aFile;
-                                INP_listBox1.Items.Add(curr_file);
+                                INP_listBox1.Items.Add(aFile);
                             }
                         }
                         else
@@ -122,22 +119,21 @@ namespace MSPepSearchGUI
                         if (OUT_textBox.Text == "" | OUT_textBox.Text == null)
                             OUT_textBox.Text = INP_browserDialog.SelectedPath;
 
-                        files2 = System.IO.Directory.GetFiles(INP_browserDialog.SelectedPath);
-                        foreach (string aFile in files2)
+                        files = System.IO.Directory.GetFiles(INP_browserDialog.SelectedPath);
+                        foreach (string aFile in files)
                         {
-                            curr_file = aFile;
-                            ext = Path.GetExtension(curr_file);
+                            ext = Path.GetExtension(aFile);
                             // The extension test is case-sensitive against these four spellings
                             // only. A file ending in ".Mgf" is not added.
                             if (ext == ".msp" | ext == ".MSP" | ext == ".mgf" | ext == ".MGF")
                             {
-                                if (INP_listBox1.Items.IndexOf(curr_file) < 0)
+                                if (INP_listBox1.Items.IndexOf(aFile) < 0)
                                 {
-                                    INP_listBox1.Items.Add(curr_file);
+                                    INP_listBox1.Items.Add(aFile);
                                 }
                                 else
                                 {
-                                    string message = "File:\n'" + curr_file + "'\n" + "is already in the list.";
+                                    string message = "File:\n'" + aFile + "'\n" + "is already in the list.";
                                     String caption = " Warning";
                                     MessageBoxButtons buttons = MessageBoxButtons.OK;
                                     MessageBoxIcon icon = MessageBoxIcon.Warning;
