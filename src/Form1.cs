@@ -591,17 +591,17 @@ namespace MSPepSearchGUI
                     arguments = arguments + "/OUTTAB \"" + OUT_textBox.Text + "\\" + Path.GetFileName(CurrFile) + ".tsv\"\n";
                     arguments = arguments + command_line;
 
-                    string arguments2 = MyJoin(arguments.Split('\n'), " ");
+                    string curr_arguments = MyJoin(arguments.Split('\n'), " ");
                     // Each line of arguments becomes a token followed by a space. For example,
                     // "/INP \"x\"\n/Z 1.6\n" turns into "/INP \"x\" /Z 1.6  " and then has " /PWND
                     // " appended.
-                    arguments2 = arguments2 + " /PWND ";
+                    curr_arguments = curr_arguments + " /PWND ";
 
                     progressBar.Style = ProgressBarStyle.Blocks;
                     // Run stays disabled until myProcess_Exited finishes the last file, which
                     // keeps a second batch from sharing the same index fields.
                     button_Run.Enabled = false;
-                    RunMsPepSearch(arguments2);
+                    RunMsPepSearch(curr_arguments);
                 }
             }  // else
         }
@@ -694,9 +694,9 @@ namespace MSPepSearchGUI
         private string MyJoin(string[] MyArray, string JoinChar)
         {
             string MyResult = "";
-            for (int length = 0; length < MyArray.Length; length++)
+            for (int index = 0; index < MyArray.Length; index++)
             {
-                MyResult = MyResult + MyArray[length] + JoinChar;
+                MyResult = MyResult + MyArray[index] + JoinChar;
             }
             return MyResult;
         }
@@ -1034,16 +1034,16 @@ namespace MSPepSearchGUI
         /// </summary>
         private void OutputFileExists()
         {
-            string arguments = null;
+            string output_file = null;
             do
             {
                 // Reads the list by index, so INPFiles_index must be below the list count on
                 // entry. Both callers check this first.
                 CurrFile = INP_listBox1.Items[INPFiles_index].ToString();
-                arguments = OUT_textBox.Text + "\\" + Path.GetFileName(CurrFile) + ".tsv";
-                if (System.IO.File.Exists(arguments))
+                output_file = OUT_textBox.Text + "\\" + Path.GetFileName(CurrFile) + ".tsv";
+                if (System.IO.File.Exists(output_file))
                 {
-                    if (DialogResult.Yes == MessageBox.Show("Output file '" + arguments + "' already exists\n"
+                    if (DialogResult.Yes == MessageBox.Show("Output file '" + output_file + "' already exists\n"
                                                           + "Do you want to overwrite the search?",
                                                          "Application Exit",
                                                           MessageBoxButtons.YesNo,
@@ -1062,7 +1062,7 @@ namespace MSPepSearchGUI
                 // skipped.
                 INPFiles_index += 1;
 
-            } while ( System.IO.File.Exists(arguments) && (INPFiles_index < INPFiles_capacity ));
+            } while ( System.IO.File.Exists(output_file) && (INPFiles_index < INPFiles_capacity ));
         }
     }
 }
