@@ -273,7 +273,6 @@ namespace MSPepSearchGUI
 
         private void button_Run_Click(object sender, EventArgs e)
         {
-            bool bSuccess = true;
             string arguments;                                                           //arguments for the command line processor
   
             string pattern;                                                             //a regular expression (precursor ion tolerance)
@@ -345,7 +344,7 @@ namespace MSPepSearchGUI
                                 "Input Directory / File",
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            else if (String.IsNullOrEmpty(OUT_textBox.Text) == bSuccess)
+            else if (String.IsNullOrEmpty(OUT_textBox.Text))
             {
                 MessageBox.Show("Please select an output directory.", 
                                 "Output Directory", 
@@ -357,7 +356,7 @@ namespace MSPepSearchGUI
                                 "Libraries", 
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            else if (String.IsNullOrEmpty(Z_textBox.Text) == bSuccess)
+            else if (String.IsNullOrEmpty(Z_textBox.Text))
             {
                 MessageBox.Show("Please input a value for precursor ion uncertainty.", 
                                 "Precursor ion uncertainty",
@@ -369,7 +368,7 @@ namespace MSPepSearchGUI
                                 "Precursor ion uncertainty",
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            else if (String.IsNullOrEmpty(M_textBox.Text) == bSuccess)
+            else if (String.IsNullOrEmpty(M_textBox.Text))
             {
                 MessageBox.Show("Please input a value for fragment peak m/z uncertainty.", 
                                 "Fragment peak m/z uncertainty",
@@ -381,7 +380,7 @@ namespace MSPepSearchGUI
                                 "Fragment peak m/z uncertainty",
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            else if (String.IsNullOrEmpty(MinMF_textBox.Text) == bSuccess)
+            else if (String.IsNullOrEmpty(MinMF_textBox.Text))
             {
                 MessageBox.Show("Please input a value for min. match factor (MF) to output (0-999).", 
                                 "Min. match factor",
@@ -393,7 +392,7 @@ namespace MSPepSearchGUI
                                 "Min. match factor",
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            else if (String.IsNullOrEmpty(MzLimits_min_textBox.Text) == bSuccess)
+            else if (String.IsNullOrEmpty(MzLimits_min_textBox.Text))
             {
                 MessageBox.Show("Please input a value for min. m/z limits.", 
                                 "Min. m/z limits",
@@ -405,7 +404,7 @@ namespace MSPepSearchGUI
                                 "Min. m/z limits",
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            else if (String.IsNullOrEmpty(MzLimits_max_textBox.Text) == bSuccess)
+            else if (String.IsNullOrEmpty(MzLimits_max_textBox.Text))
             {
                 MessageBox.Show("Please input a value for max. m/z limits.", 
                                 "Max. m/z limits",
@@ -417,7 +416,7 @@ namespace MSPepSearchGUI
                                 "Max. m/z limits",
                                 MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            else if (String.IsNullOrEmpty(MinInt_textBox.Text) == bSuccess)
+            else if (String.IsNullOrEmpty(MinInt_textBox.Text))
             {
                 MessageBox.Show("Please input a value for min. peak intensity (1-999)", 
                                 "Min. peak intensity",
