@@ -53,7 +53,6 @@ namespace MSPepSearchGUI
         {
             OpenFileDialog INP_openFileDialog = null;
             FolderBrowserDialog INP_browserDialog;
-            string[] files;
             string ext;
 
             if (INP_file_radioButton.Checked == true)
@@ -119,8 +118,7 @@ namespace MSPepSearchGUI
                         if (OUT_textBox.Text == "" | OUT_textBox.Text == null)
                             OUT_textBox.Text = INP_browserDialog.SelectedPath;
 
-                        files = System.IO.Directory.GetFiles(INP_browserDialog.SelectedPath);
-                        foreach (string aFile in files)
+                        foreach (string aFile in System.IO.Directory.GetFiles(INP_browserDialog.SelectedPath))
                         {
                             ext = Path.GetExtension(aFile);
                             // The extension test is case-sensitive against these four spellings
